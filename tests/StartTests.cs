@@ -24,6 +24,7 @@ namespace dummyReader.Tests
 			Assert.Equal( "y.csv", grid[2, 1].Value );
 
 			Get<TextBox>( form, "textBoxInstance" ).Text = "Beta";
+			Assert.Equal( "Beta", form.Text );
 			launcher.Close();
 
 			Instance saved = JsonConvert.DeserializeObject<Instance[]>( File.ReadAllText( FormLauncher.SettingsFile ) ).Single();

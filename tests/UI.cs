@@ -64,6 +64,38 @@ namespace dummyReader.Tests
 			return o.GetType().GetMethods( ALL ).First( m => m.Name == name && m.GetParameters().Length == args.Length ).Invoke( o, args );
 		}
 
+		/// <summary>
+		/// Runs the action and answers each dialog it opens by clicking the button with that text,
+		/// noting the text of each message box.
+		/// </summary>
+		protected static List<string> Answer( string button, Action action )
+		{
+			List<string> messages = new List<string>();
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+			timer.Tick += ( sender, e ) =>
+			{
+				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault( f => f.Modal && f.Visible );
+				if ( dialog != null )
+				{
+					timer.Stop();
+					dialog.BeginInvoke( ( Action )( () =>
+					{
+						FieldInfo text = dialog.GetType().GetField( "msgbox_text", ALL );
+						if ( text != null )
+						{
+							messages.Add( ( string )text.GetValue( dialog ) );
+						}
+						dialog.Controls.OfType<Button>().First( b => b.Text == button ).PerformClick();
+						timer.Start();
+					} ) );
+				}
+			};
+			timer.Start();
+			action();
+			timer.Dispose();
+			return messages;
+		}
+
 		protected static bool Pump( Func<bool> until, double seconds = 10 )
 		{
 			DateTime end = DateTime.Now.AddSeconds( seconds );
