@@ -32,5 +32,19 @@ namespace dummyReader.Tests
 			Assert.Equal( "True|http://a/x|x.csv\nFalse|http://a/y|y.csv\n", saved.maps );
 			Assert.Equal( 2222, saved.FTPport );
 		}
+
+		[Fact]
+		public void ClosingAnInstanceAsksAndYesRemovesItFromWhatIsSaved()
+		{
+			Start( new Instance { name = "Keep" }, new Instance { name = "Gone" } );
+			FormMain gone = Application.OpenForms.OfType<FormMain>().Single( f => f.Text == "Gone" );
+
+			Assert.Equal( new[] { "Are you sure you want to delete this instance?" }, Answer( "No", () => gone.Close() ) );
+			Assert.True( gone.Visible );
+
+			Answer( "Yes", () => gone.Close() );
+			Assert.False( gone.Visible );
+			Assert.Equal( "Keep", JsonConvert.DeserializeObject<Instance[]>( File.ReadAllText( FormLauncher.SettingsFile ) ).Single().name );
+		}
 	}
 }
