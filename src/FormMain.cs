@@ -423,8 +423,8 @@ namespace dummyReader
 					else
 					{
 						// The key-file branch reads host, user and key path from the SFTP text
-						// boxes rather than the stored fields, and passes no port.
-						ConnectionInfo ConnNfo = new ConnectionInfo( textBoxSftpURL.Text, textBoxSftpUserid.Text, new PrivateKeyAuthenticationMethod( textBoxSftpUserid.Text, new PrivateKeyFile[] { new PrivateKeyFile( textBoxPrivateKeyFile.Text ) } ) );
+						// boxes rather than the stored fields. A non-positive port means 22.
+						ConnectionInfo ConnNfo = new ConnectionInfo( textBoxSftpURL.Text, FTPport > 0 ? FTPport : 22, textBoxSftpUserid.Text, new PrivateKeyAuthenticationMethod( textBoxSftpUserid.Text, new PrivateKeyFile[] { new PrivateKeyFile( textBoxPrivateKeyFile.Text ) } ) );
 						sftp = new SftpClient( ConnNfo );
 					}
 					sftp.Connect();
@@ -869,7 +869,7 @@ namespace dummyReader
 							Cursor = currentCursor;
 							return;
 						}
-						sftpClient = new SftpClient( new ConnectionInfo( textBoxSftpURL.Text, textBoxSftpUserid.Text, new PrivateKeyAuthenticationMethod( textBoxSftpUserid.Text, new PrivateKeyFile[] { new PrivateKeyFile( textBoxPrivateKeyFile.Text ) } ) ) );
+						sftpClient = new SftpClient( new ConnectionInfo( textBoxSftpURL.Text, FTPport > 0 ? FTPport : 22, textBoxSftpUserid.Text, new PrivateKeyAuthenticationMethod( textBoxSftpUserid.Text, new PrivateKeyFile[] { new PrivateKeyFile( textBoxPrivateKeyFile.Text ) } ) ) );
 					}
 
 					sftpClient.Connect();
@@ -924,6 +924,10 @@ namespace dummyReader
 						{
 							MessageBox.Show( "Connection is fine but directory is incorrect" );
 						}
+					}
+					else
+					{
+						MessageBox.Show( "Successful connection to ftp" );
 					}
 					ftpConnection.Close();
 				}
