@@ -226,13 +226,13 @@ namespace dummyReader {
                 Events(node);
                 node = cNode.Nodes.Add("financials", 6);
                 Stocks(node);
-                node = cNode.Nodes.Add("queries", 7);
+                node = cNode.Nodes.Add("queries", 8);
                 Queries(node);
-                node = cNode.Nodes.Add("scores", 8);
+                node = cNode.Nodes.Add("scores", 9);
                 Scores(node);
-                node = cNode.Nodes.Add("stories", 9);
+                node = cNode.Nodes.Add("stories", 10);
                 Stories(node);
-                node = cNode.Nodes.Add("weather", 12);
+                node = cNode.Nodes.Add("weather", 13);
                 Weather(node);
             } catch {
             }

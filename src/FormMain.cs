@@ -552,7 +552,7 @@ namespace dummyReader
 					FTPConnect();
 				}
 
-				radButtonPlayPause.Enabled = false;
+				radButtonPlayPause.Enabled = radButtonReadNow.Enabled = false;
 				bgWorkerDatafeed.RunWorkerAsync();
 
 			}
@@ -884,13 +884,17 @@ namespace dummyReader
 							try
 							{
 								sftpClient.ChangeDirectory( textBoxSftpDir.Text );
+								MessageBox.Show( "Successful connection to sftp" );
 							}
 							catch
 							{
 								MessageBox.Show( "Connection is fine but directory is incorrect" );
 							}
 						}
-						MessageBox.Show( "Successful connection to sftp" );
+						else
+						{
+							MessageBox.Show( "Successful connection to sftp" );
+						}
 						sftpClient.Disconnect();
 						ftpOK = true;
 					}
@@ -933,7 +937,7 @@ namespace dummyReader
 				}
 				catch
 				{
-					MessageBox.Show( "Count not connect to ftp" );
+					MessageBox.Show( "Could not connect to ftp" );
 				}
 			}
 

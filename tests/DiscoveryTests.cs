@@ -58,6 +58,7 @@ namespace dummyReader.Tests
 		{
 			TreeNodeCollection groups = Groups( Discover( OLD_SERVER ) );
 			Assert.Equal( new[] { "alerts", "closing", "custom", "elections", "events", "financials", "queries", "scores", "stories", "weather" }, Texts( groups ) );
+			Assert.Equal( new[] { 1, 2, 3, 4, 5, 6, 8, 9, 10, 13 }, groups.Cast<TreeNode>().Select( n => n.ImageIndex ) );
 			Assert.Equal( new[] { "Storm", "School" }, Texts( groups[0].Nodes ) );
 			Assert.Equal( new[] { "Top Stories" }, Texts( groups[6].Nodes ) );
 			Assert.Equal( new[] { "Forecast" }, Texts( groups[9].Nodes ) );

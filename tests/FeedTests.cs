@@ -42,6 +42,24 @@ namespace dummyReader.Tests
 		}
 
 		[Fact]
+		public void ReadNowIsOffWhileAPassRuns()
+		{
+			using ( HttpListener slow = new HttpListener() )
+			{
+				slow.Prefixes.Add( "http://127.0.0.1:8766/" );
+				slow.Start();
+				slow.BeginGetContext( r => { HttpListenerContext c = slow.EndGetContext( r ); System.Threading.Thread.Sleep( 2000 ); c.Response.Close( new byte[] { 65 }, false ); }, null );
+				FormMain form = Open( new Instance { enabled = true, maps = "False|http://127.0.0.1:8766/slow|" + Local( "slow.txt" ) + "\n" } );
+				RadButton readNow = Get<RadButton>( form, "radButtonReadNow" );
+				readNow.PerformClick();
+				Assert.False( readNow.Enabled );
+				readNow.PerformClick();
+				Assert.True( Pump( () => readNow.Enabled, 30 ) );
+				Assert.EndsWith( "Files Pushed: 1", Get<TextBox>( form, "textBoxStatus" ).Text );
+			}
+		}
+
+		[Fact]
 		public void FailedDownloadIsLoggedAndNotCounted()
 		{
 			string status = Pass( new Instance { maps = "False|http://127.0.0.1:8765/missing.txt|" + Local( "missing.txt" ) + "\n" } );
@@ -90,7 +108,7 @@ namespace dummyReader.Tests
 			Get<TextBox>( form, "textBoxFtpDir" ).Text = "nowhere";
 			Assert.Equal( new[] { "Connection is fine but directory is incorrect" }, Answer( "OK", () => test.PerformClick() ) );
 			Get<TextBox>( form, "textBoxFtpURL" ).Text = "127.0.0.2";
-			Assert.Equal( new[] { "Count not connect to ftp" }, Answer( "OK", () => test.PerformClick() ) );
+			Assert.Equal( new[] { "Could not connect to ftp" }, Answer( "OK", () => test.PerformClick() ) );
 
 			Get<RadioButton>( form, "radioButtonSFTP" ).Checked = true;
 			Get<TextBox>( form, "textBoxSftpURL" ).Text = "127.0.0.1";
@@ -99,6 +117,8 @@ namespace dummyReader.Tests
 			Get<TextBox>( form, "textBoxSftpDir" ).Text = "";
 			Get<TextBox>( form, "textBoxPrivateKeyFile" ).Text = Path.Combine( T, "id_feed" );
 			Assert.Equal( new[] { "Successful connection to sftp" }, Answer( "OK", () => test.PerformClick() ) );
+			Get<TextBox>( form, "textBoxSftpDir" ).Text = "nowhere";
+			Assert.Equal( new[] { "Connection is fine but directory is incorrect" }, Answer( "OK", () => test.PerformClick() ) );
 			Get<TextBox>( form, "textBoxPrivateKeyFile" ).Text = Path.Combine( T, "no_key" );
 			Assert.Equal( new[] { "Private Key File does not exist" }, Answer( "OK", () => test.PerformClick() ) );
 		}
