@@ -201,6 +201,14 @@ namespace dummyReader {
             }
         }
 
+        /// <summary>
+        /// The instance address for the per-type loaders and the leaf URLs built from ids.
+        /// RefreshTree accepts an address typed without a scheme, so the same "http://" is added here.
+        /// </summary>
+        private static string InstanceURL(string address) {
+            return address.StartsWith("http") ? address : "http://" + address;
+        }
+
         void RefreshTreeOld()
         {
             // Each per-type method adds its own key with Dictionary.Add, which throws on an
@@ -249,7 +257,7 @@ namespace dummyReader {
                 // first so this succeeds on every refresh.
                 containers.Add("alerts", new Dictionary<string, BLADE>());
 
-                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(Globals.chameleonInstance + "/blade/alertgroup/?format=json");
+                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(InstanceURL(Globals.chameleonInstance) + "/blade/alertgroup/?format=json");
                 request.Method = "GET";
                 using (HttpWebResponse resp = (HttpWebResponse)request.GetResponse())
                 using (Stream strm = resp.GetResponseStream())
@@ -286,7 +294,7 @@ namespace dummyReader {
             {
                 containers.Add("closing", new Dictionary<string, BLADE>());
 
-                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(Globals.chameleonInstance + "/blade/closinggroup/?format=json");
+                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(InstanceURL(Globals.chameleonInstance) + "/blade/closinggroup/?format=json");
                 request.Method = "GET";
                 using (HttpWebResponse resp = (HttpWebResponse)request.GetResponse())
                 using (Stream strm = resp.GetResponseStream())
@@ -319,7 +327,7 @@ namespace dummyReader {
             {
                 containers.Add("custom", new Dictionary<string, BLADE>());
 
-                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(Globals.chameleonInstance + "/blade/customtopic/?format=json");
+                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(InstanceURL(Globals.chameleonInstance) + "/blade/customtopic/?format=json");
                 request.Method = "GET";
                 using (HttpWebResponse resp = (HttpWebResponse)request.GetResponse())
                 using (Stream strm = resp.GetResponseStream())
@@ -352,7 +360,7 @@ namespace dummyReader {
             {
                 containers.Add("elections", new Dictionary<string, BLADE>());
 
-                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(Globals.chameleonInstance + "/blade/electionevent/?format=json");
+                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(InstanceURL(Globals.chameleonInstance) + "/blade/electionevent/?format=json");
                 request.Method = "GET";
                 using (HttpWebResponse resp = (HttpWebResponse)request.GetResponse())
                 using (Stream strm = resp.GetResponseStream())
@@ -385,7 +393,7 @@ namespace dummyReader {
             {
                 containers.Add("events", new Dictionary<string, BLADE>());
 
-                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(Globals.chameleonInstance + "/blade/eventCalendar/?format=json");
+                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(InstanceURL(Globals.chameleonInstance) + "/blade/eventCalendar/?format=json");
                 request.Method = "GET";
                 using (HttpWebResponse resp = (HttpWebResponse)request.GetResponse())
                 using (Stream strm = resp.GetResponseStream())
@@ -420,7 +428,7 @@ namespace dummyReader {
                 // the switch case.
                 containers.Add("financials", new Dictionary<string, BLADE>());
 
-                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(Globals.chameleonInstance + "/blade/stocktopic/?format=json");
+                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(InstanceURL(Globals.chameleonInstance) + "/blade/stocktopic/?format=json");
                 request.Method = "GET";
                 using (HttpWebResponse resp = (HttpWebResponse)request.GetResponse())
                 using (Stream strm = resp.GetResponseStream())
@@ -453,7 +461,7 @@ namespace dummyReader {
             {
                 containers.Add("queries", new Dictionary<string, BLADE>());
 
-                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(Globals.chameleonInstance + "/blade/querycustom/?format=json");
+                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(InstanceURL(Globals.chameleonInstance) + "/blade/querycustom/?format=json");
                 request.Method = "GET";
                 using (HttpWebResponse resp = (HttpWebResponse)request.GetResponse())
                 using (Stream strm = resp.GetResponseStream())
@@ -486,7 +494,7 @@ namespace dummyReader {
             {
                 containers.Add("scores", new Dictionary<string, BLADE>());
 
-                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(Globals.chameleonInstance + "/blade/scoreleague/?format=json");
+                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(InstanceURL(Globals.chameleonInstance) + "/blade/scoreleague/?format=json");
                 request.Method = "GET";
                 using (HttpWebResponse resp = (HttpWebResponse)request.GetResponse())
                 using (Stream strm = resp.GetResponseStream())
@@ -519,7 +527,7 @@ namespace dummyReader {
             {
                 containers.Add("stories", new Dictionary<string, BLADE>());
 
-                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(Globals.chameleonInstance + "/blade/storytopic/?format=json");
+                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(InstanceURL(Globals.chameleonInstance) + "/blade/storytopic/?format=json");
                 request.Method = "GET";
                 using (HttpWebResponse resp = (HttpWebResponse)request.GetResponse())
                 using (Stream strm = resp.GetResponseStream())
@@ -552,7 +560,7 @@ namespace dummyReader {
             {
                 containers.Add("weather", new Dictionary<string, BLADE>());
 
-                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(Globals.chameleonInstance + "/blade/weatherplaylist/?format=json");
+                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(InstanceURL(Globals.chameleonInstance) + "/blade/weatherplaylist/?format=json");
                 request.Method = "GET";
                 using (HttpWebResponse resp = (HttpWebResponse)request.GetResponse())
                 using (Stream strm = resp.GetResponseStream())
@@ -652,34 +660,34 @@ namespace dummyReader {
                     switch (parentNodeName)
                     {
                         case "alerts":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "alert", "group", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "alert", "group", id, format);
                             break;
                         case "closing":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "closing", "group", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "closing", "group", id, format);
                             break;
                         case "custom":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "custom", "topic", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "custom", "topic", id, format);
                             break;
                         case "elections":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "election", "event", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "election", "event", id, format);
                             break;
                         case "events":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "events", "calendar", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "events", "calendar", id, format);
                             break;
                         case "financials":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "financial", "topic", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "financial", "topic", id, format);
                             break;
                         case "queries":
-                            tempURL = string.Format(queryFormat, radTextBoxURL.Text, "query", id, format);
+                            tempURL = string.Format(queryFormat, InstanceURL(radTextBoxURL.Text), "query", id, format);
                             break;
                         case "scores":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "score", "league", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "score", "league", id, format);
                             break;
                         case "stories":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "story", "topic", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "story", "topic", id, format);
                             break;
                         case "weather":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "weather", "playlist", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "weather", "playlist", id, format);
                             break;
                     }
                     radTextBoxBladeURL.Text = tempURL;
@@ -734,34 +742,34 @@ namespace dummyReader {
                     switch (parentNodeName)
                     {
                         case "alerts":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "alert", "group", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "alert", "group", id, format);
                             break;
                         case "closing":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "closing", "group", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "closing", "group", id, format);
                             break;
                         case "custom":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "custom", "topic", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "custom", "topic", id, format);
                             break;
                         case "elections":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "election", "event", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "election", "event", id, format);
                             break;
                         case "events":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "events", "calendar", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "events", "calendar", id, format);
                             break;
                         case "financials":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "financial", "topic", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "financial", "topic", id, format);
                             break;
                         case "queries":
-                            tempURL = string.Format(queryFormat, radTextBoxURL.Text, "query", id, format);
+                            tempURL = string.Format(queryFormat, InstanceURL(radTextBoxURL.Text), "query", id, format);
                             break;
                         case "scores":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "score", "league", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "score", "league", id, format);
                             break;
                         case "stories":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "story", "topic", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "story", "topic", id, format);
                             break;
                         case "weather":
-                            tempURL = string.Format(tempURL, radTextBoxURL.Text, "weather", "playlist", id, format);
+                            tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "weather", "playlist", id, format);
                             break;
                     }
                     radTextBoxBladeURL.Text = tempURL;
@@ -822,34 +830,34 @@ namespace dummyReader {
                 switch (parentNodeName)
                 {
                     case "alerts":
-                        tempURL = string.Format(tempURL, radTextBoxURL.Text, "alert", "group", id, format);
+                        tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "alert", "group", id, format);
                         break;
                     case "closing":
-                        tempURL = string.Format(tempURL, radTextBoxURL.Text, "closing", "group", id, format);
+                        tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "closing", "group", id, format);
                         break;
                     case "custom":
-                        tempURL = string.Format(tempURL, radTextBoxURL.Text, "custom", "topic", id, format);
+                        tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "custom", "topic", id, format);
                         break;
                     case "elections":
-                        tempURL = string.Format(tempURL, radTextBoxURL.Text, "election", "event", id, format);
+                        tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "election", "event", id, format);
                         break;
                     case "events":
-                        tempURL = string.Format(tempURL, radTextBoxURL.Text, "events", "calendar", id, format);
+                        tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "events", "calendar", id, format);
                         break;
                     case "financials":
-                        tempURL = string.Format(tempURL, radTextBoxURL.Text, "financial", "topic", id, format);
+                        tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "financial", "topic", id, format);
                         break;
                     case "queries":
-                        tempURL = string.Format(queryFormat, radTextBoxURL.Text, "query", id, format);
+                        tempURL = string.Format(queryFormat, InstanceURL(radTextBoxURL.Text), "query", id, format);
                         break;
                     case "scores":
-                        tempURL = string.Format(tempURL, radTextBoxURL.Text, "score", "league", id, format);
+                        tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "score", "league", id, format);
                         break;
                     case "stories":
-                        tempURL = string.Format(tempURL, radTextBoxURL.Text, "story", "topic", id, format);
+                        tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "story", "topic", id, format);
                         break;
                     case "weather":
-                        tempURL = string.Format(tempURL, radTextBoxURL.Text, "weather", "playlist", id, format);
+                        tempURL = string.Format(tempURL, InstanceURL(radTextBoxURL.Text), "weather", "playlist", id, format);
                         break;
                 }
                 radTextBoxBladeURL.Text = tempURL;

@@ -580,6 +580,13 @@ namespace dummyReader
 					sftp.Disconnect();
 				}
 
+				// FTPConnect makes a new client for each pass, so this one is released here.
+				if ( sftp != null )
+				{
+					sftp.Dispose();
+					sftp = null;
+				}
+
 			}
 			catch ( Exception ex )
 			{

@@ -62,6 +62,13 @@ namespace dummyReader.Tests
 			Assert.Equal( new[] { "Storm", "School" }, Texts( groups[0].Nodes ) );
 			Assert.Equal( new[] { "Top Stories" }, Texts( groups[6].Nodes ) );
 			Assert.Equal( new[] { "Forecast" }, Texts( groups[9].Nodes ) );
+
+			// An address typed without its scheme loads the same lists and leaf URLs.
+			FormDiscovery form = Application.OpenForms.OfType<FormDiscovery>().Single();
+			Get<RadTextBox>( form, "radTextBoxURL" ).Text = "127.0.0.1:8781";
+			Get<RadButton>( form, "radButtonRefreshTree" ).PerformClick();
+			Assert.Equal( new[] { "Storm", "School" }, Texts( Groups( form )[0].Nodes ) );
+			Assert.Equal( OLD_SERVER + "/blade/alert/group/12/?format=json&pretty=yes&dynFieldDefaultAttr=false", Select( form, "alerts", "School" ) );
 		}
 
 		[Fact]
