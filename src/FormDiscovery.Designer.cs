@@ -207,7 +207,7 @@ namespace dummyReader {
 			this.Name = "FormDiscovery";
 			this.Text = "BLADE Discover";
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormDiscovery_FormClosed);
-			this.Load += new System.EventHandler(this.FormMain_Load);
+			this.Load += new System.EventHandler(this.FormDiscovery_Load);
 			((System.ComponentModel.ISupportInitialize)(this.radLabel1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.radTextBoxURL)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.radTreeViewContainers)).EndInit();

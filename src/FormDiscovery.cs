@@ -55,7 +55,7 @@ namespace dummyReader {
         /// </summary>
         private Dictionary<string, Dictionary<string, string>> containersNew = new Dictionary<string, Dictionary<string, string>>();
 
-        private void FormMain_Load(object sender, EventArgs e) {
+        private void FormDiscovery_Load(object sender, EventArgs e) {
             // This flag is cleared again in FormDiscovery_FormClosed.
             Globals.formDiscoveryShowing = true;
             radTextBoxURL.Text = Globals.chameleonInstance;
