@@ -651,10 +651,9 @@ namespace dummyReader {
             {
                 try
                 {
-                    int id = 0;
                     // Any node missing from containers throws KeyNotFoundException here, which is
                     // swallowed. So the switch below only ever sees the ten known keys.
-                    id = containers[parentNodeName][nodeName].id;
+                    int id = containers[parentNodeName][nodeName].id;
                     string tempURL = "{0}/blade/{1}/{2}/{3}/?format={4}&pretty=yes&dynFieldDefaultAttr=false";
                     string queryFormat = "{0}/blade/{1}/{2}/?format={3}&pretty=yes&dynFieldDefaultAttr=false";
                     switch (parentNodeName)
@@ -735,8 +734,7 @@ namespace dummyReader {
             {
                 try
                 {
-                    int id = 0;
-                    id = containers[parentNodeName][nodeName].id;
+                    int id = containers[parentNodeName][nodeName].id;
                     string tempURL = "{0}/blade/{1}/{2}/{3}/?format={4}&pretty=yes&dynFieldDefaultAttr=false";
                     string queryFormat = "{0}/blade/{1}/{2}/?format={3}&pretty=yes&dynFieldDefaultAttr=false";
                     switch (parentNodeName)
@@ -822,8 +820,7 @@ namespace dummyReader {
             }
             try
             {
-                int id = 0;
-                id = containers[parentNodeName][nodeName].id;
+                int id = containers[parentNodeName][nodeName].id;
                 string format = radDropDownListFormat.Text; 
                 string tempURL = "{0}/blade/{1}/{2}/{3}/?format={4}&pretty=yes&dynFieldDefaultAttr=false";
                 string queryFormat = "{0}/blade/{1}/{2}/?format={3}&pretty=yes&dynFieldDefaultAttr=false";

@@ -242,7 +242,7 @@ namespace dummyReader
 
 		private void SetMaps()
 		{
-			int row; ;
+			int row;
 
 			row = 0;
 			while ( row < GRID_ROWS )
@@ -711,9 +711,7 @@ namespace dummyReader
 							// A new TransferUtility is built per file, using the region derived in
 							// the combo handler.
 							TransferUtility fileTransferUtility = new TransferUtility( s3AccessKeyID, s3SecretAccessKey, bucketRegion );
-							{
-								fileTransferUtility.Upload( stream, s3BucketName, filename );
-							}
+							fileTransferUtility.Upload( stream, s3BucketName, filename );
 							filesUploaded++;
 							ErrorLog.Log( ErrorLogType.INFORMATION, string.Format( "{0}: {1} => {2}", instanceName, map.url, filename ) );
 						}
