@@ -80,11 +80,7 @@ namespace dummyReader {
 
                 // This reads the shared instance, not the text box. The Refresh button copies the
                 // text box into Globals before calling this.
-                string tempURL = string.Format(URL, Globals.chameleonInstance);
-                if (!tempURL.StartsWith("http"))
-                {
-                    tempURL = "http://" + tempURL;
-                }
+                string tempURL = string.Format(URL, InstanceURL(Globals.chameleonInstance));
                 // The base URL already carries "?format=json", so the key is joined with "&".
                 if (radTextBoxApikey.Text.Length > 0)
                 {
@@ -202,8 +198,8 @@ namespace dummyReader {
         }
 
         /// <summary>
-        /// The instance address for the per-type loaders and the leaf URLs built from ids.
-        /// RefreshTree accepts an address typed without a scheme, so the same "http://" is added here.
+        /// The instance address for every request and for the leaf URLs built from ids. An address
+        /// typed without a scheme gets "http://".
         /// </summary>
         private static string InstanceURL(string address) {
             return address.StartsWith("http") ? address : "http://" + address;
